@@ -110,8 +110,8 @@ namespace ValviVel
                 // becomes one box on page one of both lists.
                 streamToPrint = new StreamReader(".\\gulline.txt");
                 m_savegul = streamToPrint.ReadLine();
-                // Only a first line that is exactly empty selects the default titles.
-                if (m_savegul != "")
+                // An empty file or an empty first line selects the default titles.
+                if (!string.IsNullOrEmpty(m_savegul))
                     textBox1.Text = m_savegul;
                 else
                     textBox1.Text = "담 당,과 장,상 무";
@@ -166,7 +166,7 @@ namespace ValviVel
             // the pattern is "*FS12340012_JIP.TXT". Convert.ToInt32 throws if textBox3 holds
             // anything but digits.
             SearchWord = "*FS" + textBox2.Text.Trim() + m_order + "_JIP.TXT";
-            arrfile = Directory.GetFiles("C:\\DORDEREX\\PELTETOR\\tmp", SearchWord);
+            arrfile = Directory.GetFiles("C:\\DORDEREX\\peltetor\\tmp", SearchWord);
             // Sort then Reverse gives descending name order. Everything past the first two entries
             // is deleted, so at most two matching extracts remain in tmp.
             Array.Sort(arrfile);
@@ -919,7 +919,7 @@ namespace ValviVel
             SearchWord = "*FS" + textBox2.Text.Trim() + m_order + "_JIP.TXT";
             // Same pattern as the load step. Only the name that sorts first after the descending
             // sort is sent.
-            arrfile = Directory.GetFiles("C:\\DORDEREX\\PELTETOR\\TMP", SearchWord);
+            arrfile = Directory.GetFiles("C:\\DORDEREX\\peltetor\\tmp", SearchWord);
             if (arrfile.Length > 0)
             {
                 Array.Sort(arrfile);
