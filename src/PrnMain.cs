@@ -263,12 +263,12 @@ namespace ValviVel
             //상단라인 정보
             m_ipinfo = null;
             // Only the first line is used. It is pipe-separated: [0] is the 16-digit date range,
-            // [1] and [2] are joined for 담당자, and [5] is the row count for the total line. A blank
-            // first line leaves m_ipinfo null.
+            // [1] and [2] are joined for 담당자, and [5] is the row count for the total line. An
+            // empty file or a blank first line leaves m_ipinfo null.
             streamToPrint = new StreamReader(".\\ipinfotmp.txt");
             SaveStr = streamToPrint.ReadLine();
 
-            if (SaveStr != "")
+            if (!string.IsNullOrEmpty(SaveStr))
             {
                 m_ipinfo = SaveStr.Trim().Split('|');
             }
@@ -285,6 +285,7 @@ namespace ValviVel
                 {
                     PrintDocument ippd = new PrintDocument();
                     ippd.PrintPage += new PrintPageEventHandler(this.ippd_PrintPage);
+                    ippd.BeginPrint += new PrintEventHandler(this.PrintDocument_BeginPrint);
 
                     if (checkBox1.Checked == true)
                     {
@@ -354,8 +355,8 @@ namespace ValviVel
             // 3 (42 rows, starting 45 lower).
             linesPerPage = e.MarginBounds.Height / lineHeight;
 
-            // m_page doubles as the first-page flag, which is why each click handler resets it to
-            // 0 before printing.
+            // m_page doubles as the first-page flag, which is why it is reset to 0 before each
+            // print run.
             if (m_page == 0)
             {
                 linesPerPage = linesPerPage - 7;
@@ -461,7 +462,7 @@ namespace ValviVel
                     ll_accnname = arrcol[7].Trim();
 
 
-                // Only nonzero deposits add to m_sumkum. It is reset only in the click handler, so
+                // Only nonzero deposits add to m_sumkum. It is reset only before each print run, so
                 // the total on the last page covers all pages.
                 if (Convert.ToInt32(arrcol[5]) != 0)
                 {
@@ -616,10 +617,11 @@ namespace ValviVel
             m_gulline = textBox1.Text.Trim().Split(',');
 
             //상단라인 정보
+            m_moinfo = null;
             streamToPrint = new StreamReader(".\\moinfotmp.txt");
             SaveStr = streamToPrint.ReadLine();
 
-            if (SaveStr != "")
+            if (!string.IsNullOrEmpty(SaveStr))
             {
                 m_moinfo = SaveStr.Trim().Split('|');
             }
@@ -635,6 +637,7 @@ namespace ValviVel
                 {
                     PrintDocument mopd = new PrintDocument();
                     mopd.PrintPage += new PrintPageEventHandler(this.mopd_PrintPage);
+                    mopd.BeginPrint += new PrintEventHandler(this.PrintDocument_BeginPrint);
 
                     if (checkBox1.Checked == true)
                     {
@@ -1296,6 +1299,17 @@ namespace ValviVel
 
 
         //공통함수
+        // Each print run, the preview's and a print from the preview alike, starts again from
+        // page one and the first row.
+        private void PrintDocument_BeginPrint(object sender, PrintEventArgs e)
+        {
+            m_page = 0;
+            m_sumkum = 0;
+            streamToPrint.BaseStream.Seek(0, SeekOrigin.Begin);
+            streamToPrint.DiscardBufferedData();
+        }
+
+
         private string Front_SpaceAdd_Rtn(string Orgstr)
         {
             // Left-pads to 12 characters so amounts line up on the right in the fixed-width 굴림체

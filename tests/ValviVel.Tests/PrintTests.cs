@@ -1,6 +1,7 @@
 using System.Drawing.Printing;
 using System.IO;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ValviVel.Tests
@@ -47,6 +48,12 @@ namespace ValviVel.Tests
             Assert.Empty(Answer(() => Click(form, "pictureBox2_Click")));
             Assert.Equal(sum, PrnMain.m_sumkum);
             Assert.Equal(Pages(50, 20), PrnMain.m_page);
+
+            // Printed from the preview, the list starts again from page one and the first row.
+            Get<CheckBox>(form, "checkBox1").Checked = true;
+            Assert.Single(Answer(() => Click(form, "pictureBox2_Click")));
+            Assert.Equal(sum, PrnMain.m_sumkum);
+            Assert.Equal(Pages(50, 20), PrnMain.m_page);
             form.Close();
         }
 
@@ -58,6 +65,35 @@ namespace ValviVel.Tests
             Assert.Equal("입금리스트 오류알림", Assert.Single(Answer(() => Click(form, "pictureBox2_Click")))[0]);
             Assert.Equal(0, PrnMain.m_page);
             Assert.False(File.Exists(".\\iptmp.txt"));
+            form.Close();
+        }
+
+        [Fact]
+        public void DepositListWithAnEmptyHeaderFileTellsOfTheErrorAndPrintsNothing()
+        {
+            WriteDeviceFile("iptmp.txt", "0|1|x|9123456789012|01|1000|500000|홍길동||x|\r\n");
+            WriteDeviceFile("ipinfotmp.txt", "");
+            PrnMain form = Start();
+
+            Assert.Single(Answer(() => Click(form, "pictureBox2_Click")));
+            Assert.Equal(0, PrnMain.m_page);
+            form.Close();
+        }
+
+        [Fact]
+        public void ModificationListWithoutHeaderTellsOfTheErrorAndPrintsNoEarlierHeader()
+        {
+            WriteDeviceFile("motmp.txt", "0|x|x|123456789|x|1|이영희|x|100|200|01\r\n");
+            WriteDeviceFile("moinfotmp.txt", Today + Today + "|김|철수|x|x|1\r\n");
+            PrnMain form = Start();
+            Assert.Empty(Answer(() => Click(form, "pictureBox3_Click")));
+
+            foreach (string header in new[] { "\r\n", "" })
+            {
+                WriteDeviceFile("moinfotmp.txt", header);
+                Assert.Single(Answer(() => Click(form, "pictureBox3_Click")));
+                Assert.Equal(0, PrnMain.m_page);
+            }
             form.Close();
         }
 

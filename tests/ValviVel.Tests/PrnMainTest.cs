@@ -61,8 +61,8 @@ namespace ValviVel.Tests
         }
 
         // Runs a step of PrnMain and answers each PmbBox with its 확인 button, as a user would.
-        // Returns MessageStr1..4 of each PmbBox; any other dialog (a MessageBox) is closed and
-        // returned by its text.
+        // Returns MessageStr1..4 of each PmbBox; any other dialog (a MessageBox or a preview) is
+        // closed and returned by its text.
         protected static List<string[]> Answer(Action step)
         {
             List<string[]> shown = new List<string[]>();
@@ -82,6 +82,13 @@ namespace ValviVel.Tests
                     }
                     else
                     {
+                        // A preview, once it has drawn its pages, is printed with its print button's
+                        // call before it is closed.
+                        if (open is PrintPreviewDialog)
+                        {
+                            Application.DoEvents();
+                            ((PrintPreviewDialog)open).Document.Print();
+                        }
                         shown.Add(new string[] { open.Text });
                         open.Close();
                     }
